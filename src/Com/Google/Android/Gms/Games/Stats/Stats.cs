@@ -1,0 +1,13 @@
+namespace Com.Google.Android.Gms.Games.Stats
+{
+	public interface Stats
+	{
+
+		/// <summary>
+		/// This returns a pending result; the stats are available only once it completes.
+		/// </summary>
+		global::Com.Google.Android.Gms.Common.Api.PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats (global::Com.Google.Android.Gms.Common.Api.GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+
+
+	}
+}

@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    // <summary>
+    // Native ad type constants.
+    // </summary>
+    public enum NativeAdType
+    {
+        // <summary>
+        // Programmer defined native ad template.
+        // </summary>
+        CustomTemplate
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace GoogleMobileAds.Common
+{
+    public interface ICustomNativeTemplateClient
+    {
+        /// <summary>
+        /// GetAvailableAssetNames lists the keys that GetText and GetImageByteArray accept.
+        /// </summary>
+        string GetTemplateId();
+
+        byte[] GetImageByteArray(string key);
+
+        List<string> GetAvailableAssetNames();
+
+        string GetText(string key);
+
+        void PerformClick(string assetName);
+
+        void RecordImpression();
+    }
+}
