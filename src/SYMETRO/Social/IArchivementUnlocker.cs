@@ -1,0 +1,7 @@
+namespace SYMETRO.Social
+{
+    public interface IArchivementUnlocker
+    {
+        void UnlockArchivement(string identifier, float progress = 1.0f);
+    }
+}

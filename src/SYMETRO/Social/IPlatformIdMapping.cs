@@ -1,0 +1,7 @@
+namespace SYMETRO.Social
+{
+    public interface IPlatformIdMapping
+    {
+        string MapId(string id);
+    }
+}
