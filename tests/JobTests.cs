@@ -17,6 +17,7 @@ public class MenuTests
 
         Play.Load("MenuScreen");
 
+        Assert.Contains(EngineHost.Log, l => l.StartsWith("isAUthed"));
         Assert.True(Social.localUser.authenticated);
         Assert.Contains("AdMob banner removed", EngineHost.Log);
         Assert.Equal(10f * Screen.width / Screen.height / 4f, Play.Find("Background").transform.localScale.x, 3);

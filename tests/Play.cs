@@ -32,11 +32,7 @@ public static class Play
 
     public static Local PlayGames
     {
-        get
-        {
-            SYMETRO.Social.SocialAccess.Instance.Login();
-            return (Local)Social.Active;
-        }
+        get { return (Local)SYMETRO.Social.SocialPlatformFactory.Instance; }
     }
 
     public static string Text(string name)
