@@ -78,9 +78,10 @@ public static class Program
             Vector3 screen = Camera.main.WorldToScreenPoint(ant.transform.position);
             Console.WriteLine("  ant at " + Math.Round(screen.x) + " " + Math.Round(screen.y));
         }
-        if (ants.Length > 0 || GameObject.FindGameObjectsWithTag("Blood").Length > 0)
+        int blood = GameObject.FindGameObjectsWithTag("Blood").Length;
+        if (ants.Length > 0 || blood > 0)
         {
-            Console.WriteLine("  dead ants: " + (ants.Length - live.Count) + ", blood spots: " + GameObject.FindGameObjectsWithTag("Blood").Length);
+            Console.WriteLine("  dead ants: " + (ants.Length - live.Count) + ", blood spots: " + blood);
         }
     }
 }

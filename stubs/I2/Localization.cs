@@ -49,7 +49,7 @@ namespace I2.Loc
 
         public static bool IsRight2Left
         {
-            get { return new CultureInfo(Rows[1][language]).TextInfo.IsRightToLeft; }
+            get { return CultureInfo.GetCultureInfo(Rows[1][language]).TextInfo.IsRightToLeft; }
         }
 
         public static bool HasLanguage(string Language, bool AllowDiscartingRegion, bool Initialize)
