@@ -23,7 +23,7 @@ public static class Program
         while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
         {
             string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            string scene = EngineHost.SceneName;
+            Camera camera = Camera.main;
             if (words.Length == 2 && words[0] == "press")
             {
                 if (!EngineHost.Press(words[1]))
@@ -48,7 +48,8 @@ public static class Program
                 Console.WriteLine("Commands: press NAME, tap X Y, key Escape, wait SECONDS");
                 continue;
             }
-            if (EngineHost.SceneName != scene)
+            // A new camera means the scene was (re)loaded: its first frame runs before it is shown.
+            if (Camera.main != camera)
             {
                 EngineHost.Frame();
             }

@@ -208,11 +208,13 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A half goes to the even neighbour, as in Unity.
+        /// A half goes to the even neighbour, as in Unity; a negative zero comes back as 0, so
+        /// that it prints as on Unity's runtime.
         /// </summary>
         public static float Round(float f)
         {
-            return (float)Math.Round(f);
+            float rounded = (float)Math.Round(f);
+            return rounded == 0f ? 0f : rounded;
         }
     }
 
