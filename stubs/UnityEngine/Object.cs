@@ -108,7 +108,7 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object
         {
-            return EngineHost.Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+            return EngineHost.scene.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
         }
     }
 
@@ -163,7 +163,7 @@ namespace UnityEngine
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
-            return EngineHost.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+            return EngineHost.scene.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
         }
     }
 

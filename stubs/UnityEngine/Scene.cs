@@ -98,7 +98,7 @@ namespace UnityEngine
         /// </summary>
         public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance, int layerMask)
         {
-            return EngineHost.Objects.Where(g => g.activeInHierarchy && (layerMask & (1 << g.layer)) != 0)
+            return EngineHost.scene.Where(g => g.activeInHierarchy && (layerMask & (1 << g.layer)) != 0)
                 .SelectMany(g => g.components.OfType<BoxCollider2D>())
                 .Where(c => c.enabled && Math.Abs(origin.x - c.bounds.center.x) <= c.bounds.size.x / 2f && Math.Abs(origin.y - c.bounds.center.y) <= c.bounds.size.y / 2f)
                 .Select(c => new RaycastHit2D { collider = c }).ToArray();
