@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads (AdMob) SDK: no ad is served here; banners and
-// interstitials keep their state and print what they show.
+// interstitials keep their request and print what they show, and for which test devices.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -15,16 +15,38 @@ namespace GoogleMobileAds.Api
         Bottom
     }
 
+    /// <summary>
+    /// A built request keeps its own copy of the builder's test devices.
+    /// </summary>
     public class AdRequest
     {
-        public List<string> TestDevices { get; } = new List<string>();
+        private readonly List<string> testDevices;
+
+        private AdRequest(List<string> testDevices)
+        {
+            this.testDevices = new List<string>(testDevices);
+        }
 
         public class Builder
         {
+            private readonly List<string> testDevices = new List<string>();
+
+            public Builder AddTestDevice(string deviceId)
+            {
+                testDevices.Add(deviceId);
+                return this;
+            }
+
             public AdRequest Build()
             {
-                return new AdRequest();
+                return new AdRequest(testDevices);
             }
+        }
+
+        internal string Describe(string unitId)
+        {
+            string text = " (unit '" + unitId + "')";
+            return testDevices.Count == 0 ? text : text + " as a test ad for " + string.Join(", ", testDevices);
         }
     }
 
@@ -32,7 +54,7 @@ namespace GoogleMobileAds.Api
     {
         private readonly string unitId;
         private readonly AdPosition position;
-        private bool loaded;
+        private AdRequest loaded;
 
         public BannerView(string adUnitId, AdSize adSize, AdPosition position)
         {
@@ -42,20 +64,20 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request)
         {
-            loaded = true;
+            loaded = request;
         }
 
         public void Show()
         {
-            if (loaded)
+            if (loaded != null)
             {
-                Debug.Log("AdMob banner shown at " + position + " (unit '" + unitId + "')");
+                Debug.Log("AdMob banner shown at " + position + loaded.Describe(unitId));
             }
         }
 
         public void Destroy()
         {
-            loaded = false;
+            loaded = null;
             Debug.Log("AdMob banner removed");
         }
     }
@@ -66,7 +88,7 @@ namespace GoogleMobileAds.Api
     public class InterstitialAd
     {
         private readonly string unitId;
-        private bool loaded;
+        private AdRequest loaded;
 
         public InterstitialAd(string adUnitId)
         {
@@ -75,21 +97,26 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request)
         {
-            loaded = true;
+            loaded = request;
         }
 
         public bool IsLoaded()
         {
-            return loaded;
+            return loaded != null;
         }
 
         public void Show()
         {
-            if (loaded)
+            if (loaded != null)
             {
-                loaded = false;
-                Debug.Log("AdMob interstitial shown (unit '" + unitId + "')");
+                Debug.Log("AdMob interstitial shown" + loaded.Describe(unitId));
+                loaded = null;
             }
+        }
+
+        public void Destroy()
+        {
+            loaded = null;
         }
     }
 }

@@ -64,12 +64,15 @@ namespace SYMETRO.Ads.AdPlatforms
         }
 
         /// <summary>
-        /// Each call replaces the previous interstitial object with a new one and starts a fresh
-        /// load.
+        /// Each call destroys the previous interstitial object, replaces it with a new one and
+        /// starts a fresh load.
         /// </summary>
         public override void PreloadInterestial()
         {
             var unitId = androidInterestialUnitId;
+
+            if (interstitalAd != null)
+                interstitalAd.Destroy();
 
             interstitalAd = new InterstitialAd(unitId);
 
@@ -82,11 +85,12 @@ namespace SYMETRO.Ads.AdPlatforms
         {
             var builder = new AdRequest.Builder();
 
-            var request = builder.Build();
+            // Test devices go onto the builder, as a built request's list is a copy. A null array
+            // throws, so testDevices must be at least empty.
+            foreach (var device in testDevices)
+                builder.AddTestDevice(device);
 
-            // Test devices go onto the built request's list. AddRange throws on a null array, so
-            // testDevices must be at least empty.
-            request.TestDevices.AddRange(testDevices);
+            var request = builder.Build();
 
             return request;
         }
