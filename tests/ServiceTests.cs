@@ -14,12 +14,12 @@ public class ServiceTests
         SocialAccess.Instance.CreateArchivement("com.syrolin.arch.kills_40");
         SocialAccess.Instance.CreateArchivement("unmapped.id");
         SocialAccess.Instance.ReportScore("com.syrolin.leaderboard.score", 987654);
-        new ArchivementUnlocker().UnlockArchivement("raw.id", 0.5f);
+        new ArchivementUnlocker().UnlockArchivement("raw.id");
 
         Assert.Equal(100, Play.PlayGames.Achievements[GPGSIds.achievement_kill_40_ants]);
         Assert.Equal(100, Play.PlayGames.Achievements["unmapped.id"]);
         Assert.Equal(987654, Play.PlayGames.Scores[GPGSIds.leaderboard_leaderboard]);
-        Assert.Equal(0.5, Play.PlayGames.Achievements["raw.id"]);
+        Assert.Equal(100, Play.PlayGames.Achievements["raw.id"]);
     }
 
     [Fact]
@@ -33,6 +33,11 @@ public class ServiceTests
 
         Assert.StartsWith("AdMob banner shown", EngineHost.Log[0]);
         Assert.Equal("AdMob banner removed", EngineHost.Log[1]);
+
+        var admob = Resources.Load<SYMETRO.Ads.AdPlatforms.AdMobAdPlatform>("AdPlatforms/AdMob Settings");
+        admob.testDevices = new[] { "TESTDEVICE" };
+        admob.ShowBanner();
+        Assert.EndsWith("as a test ad for TESTDEVICE", EngineHost.Log[2]);
     }
 
     [Fact]
