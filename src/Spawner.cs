@@ -13,9 +13,6 @@ public class Spawner : MonoBehaviour
     private int activeEnemies;
     private GameController gameController;
 
-    int[] widthNumbers = { 0, Screen.width };
-    int[] heightNumbers = { 1, Screen.height };
-
     private SpriteRenderer spriteRenderer;
 
     void Start()
@@ -39,6 +36,9 @@ public class Spawner : MonoBehaviour
             nextSpawnTime = Time.time + timeBetweenSpawn;
             
             spriteRenderer.sortingOrder = 0;
+
+            int[] widthNumbers = { 0, Screen.width };
+            int[] heightNumbers = { 1, Screen.height };
 
             int x = widthNumbers[Random.Range(0, widthNumbers.Length)];
             int y = heightNumbers[Random.Range(0, heightNumbers.Length)];
