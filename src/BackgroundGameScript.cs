@@ -38,12 +38,11 @@ public class BackgroundGameScript : MonoBehaviour {
         Destroy(clone);
 
         Vector2 origin = new Vector2(canvasCollider.transform.position.x - backgroundSize.x / 2, canvasCollider.transform.position.y - backgroundSize.y / 2);
-        // Despite the names, the outer counter steps along x and the inner one along y.
-        for (int y = 0; y <= scaleX; y++)
+        for (int x = 0; x <= scaleX; x++)
         {
-            for (int x = 0; x <= scaleY; x++)
+            for (int y = 0; y <= scaleY; y++)
             {
-                Vector2 tilePos = new Vector2(origin.x + (y * tileSize.x), origin.y + tileSize.y * x);
+                Vector2 tilePos = new Vector2(origin.x + (x * tileSize.x), origin.y + tileSize.y * y);
 
                 GameObject gameObjectClone = (GameObject)Instantiate(bgTile, tilePos, Quaternion.identity);
                 gameObjectClone.transform.parent = transform;
