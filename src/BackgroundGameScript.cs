@@ -26,7 +26,7 @@ public class BackgroundGameScript : MonoBehaviour {
         GameObject bgTile = backGround[Random.Range(0, backGround.Count)];
         bgTile.SetActive(true);
         // A temporary clone measures the tile's world size, then is destroyed.
-        GameObject clone = (GameObject)Instantiate(bgTile, Vector2.zero, Quaternion.identity);
+        GameObject clone = Instantiate(bgTile, Vector2.zero, Quaternion.identity);
         SpriteRenderer cloneSr = clone.GetComponent<SpriteRenderer>();
         Vector2 tileSize = cloneSr.bounds.size;
 
@@ -44,7 +44,7 @@ public class BackgroundGameScript : MonoBehaviour {
             {
                 Vector2 tilePos = new Vector2(origin.x + (x * tileSize.x), origin.y + tileSize.y * y);
 
-                GameObject gameObjectClone = (GameObject)Instantiate(bgTile, tilePos, Quaternion.identity);
+                GameObject gameObjectClone = Instantiate(bgTile, tilePos, Quaternion.identity);
                 gameObjectClone.transform.parent = transform;
 
             }

@@ -165,7 +165,7 @@ public class Raycasthit : MonoBehaviour
             switch (multiplier)
             {
                 case 2:
-                    go = Instantiate(doubleKill, place, Quaternion.identity) as GameObject;
+                    go = Instantiate(doubleKill, place, Quaternion.identity);
                     go.transform.SetParent(canvas.transform, true);
                     if (DoubleKill != null)
                     {
@@ -173,7 +173,7 @@ public class Raycasthit : MonoBehaviour
                     }    
                     break;
                 case 3:
-                    go = Instantiate(tripleKill, place, Quaternion.identity) as GameObject;
+                    go = Instantiate(tripleKill, place, Quaternion.identity);
                     go.transform.SetParent(canvas.transform, true);
                     if (TripleKill != null)
                     {
@@ -181,7 +181,7 @@ public class Raycasthit : MonoBehaviour
                     }
                     break;
                 default:
-                    go = Instantiate(multiKill, place, Quaternion.identity) as GameObject;
+                    go = Instantiate(multiKill, place, Quaternion.identity);
                     go.transform.SetParent(canvas.transform, true);
                     if (MultiKill != null)
                     {
@@ -192,7 +192,7 @@ public class Raycasthit : MonoBehaviour
         }
         else if (multiplier > 15)
         {
-            go = Instantiate(insaneKill, place, Quaternion.identity) as GameObject;
+            go = Instantiate(insaneKill, place, Quaternion.identity);
             go.transform.SetParent(canvas.transform, true);
             // Keeps the longest streak above 15 as the insane-taps record.
             if (insaneTaps < multiplier)

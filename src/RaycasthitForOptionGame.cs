@@ -131,22 +131,22 @@ public class RaycasthitForOptionGame : MonoBehaviour
             switch (multiplier)
             {
                 case 2:
-                    go = Instantiate(doubleKill, place, Quaternion.identity) as GameObject;
+                    go = Instantiate(doubleKill, place, Quaternion.identity);
                     go.transform.SetParent(canvas.transform, true);
                     break;
                 case 3:
-                    go = Instantiate(tripleKill, place, Quaternion.identity) as GameObject;
+                    go = Instantiate(tripleKill, place, Quaternion.identity);
                     go.transform.SetParent(canvas.transform, true);
                     break;
                 default:
-                    go = Instantiate(multiKill, place, Quaternion.identity) as GameObject;
+                    go = Instantiate(multiKill, place, Quaternion.identity);
                     go.transform.SetParent(canvas.transform, true);
                     break;
             }
         }
         else if (multiplier > 15)
         {
-            go = Instantiate(insaneKill, place, Quaternion.identity) as GameObject;
+            go = Instantiate(insaneKill, place, Quaternion.identity);
             go.transform.SetParent(canvas.transform, true);
         }
 

@@ -59,7 +59,7 @@ public class Spawner : MonoBehaviour
                 spawnPosition = Camera.main.ScreenToWorldPoint(new Vector2(Random.Range(0, Screen.width), position));
             }
 
-            newEnemyPrefab = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity) as GameObject;
+            newEnemyPrefab = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity);
 
             newEnemyPrefab.transform.localScale = newEnemyPrefab.transform.localScale * Random.Range(0.5f, 1.3f);
 

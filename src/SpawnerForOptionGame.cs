@@ -80,7 +80,7 @@ public class SpawnerForOptionGame : MonoBehaviour
             spawnPosition = Camera.main.ScreenToWorldPoint(new Vector2(Random.Range(0, Screen.width), position));
         }
 
-        newEnemyPrefab = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity) as GameObject;
+        newEnemyPrefab = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity);
 
         // Random size between 0.5 and 1.3 times the prefab scale.
         newEnemyPrefab.transform.localScale = newEnemyPrefab.transform.localScale * Random.Range(0.5f, 1.3f);
