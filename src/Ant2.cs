@@ -10,7 +10,7 @@ public class Ant2 : MonoBehaviour
     /// Starts at 4 so the first hit brings it to 3, the value callers check to tell a fresh kill
     /// from later taps on the body.
     /// </summary>
-    private int enemyHealth = 4;
+    private int enemyHealth = fullEnemyHealth;
     private Animator animator;
     private SpriteRenderer spriteRenderer;
     private int playerPoints;
@@ -70,7 +70,7 @@ public class Ant2 : MonoBehaviour
 
         // Covers the first four hits (health 3 to 0): the insect stops and each hit leaves a
         // splatter within half a unit of its body.
-        if ((enemyHealth < 4) && (enemyHealth >= 0))
+        if ((enemyHealth < fullEnemyHealth) && (enemyHealth >= 0))
         {
             speed = 0;
             deathPosition = (Vector2)transform.position+ new Vector2(Random.Range(-0.5f, 0.5f), Random.Range(-0.5f, 0.5f));
@@ -78,7 +78,7 @@ public class Ant2 : MonoBehaviour
         }
 
         // Health is exactly 3 only after the first hit, so points are awarded once per insect.
-        if (enemyHealth == 3)
+        if (enemyHealth == fullEnemyHealth - 1)
         {
             deadState = true;
             // Counts from 0 and is reset only in Start, so this always passes 1 for the first
