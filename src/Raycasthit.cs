@@ -17,8 +17,8 @@ public class Raycasthit : MonoBehaviour
 
     //timer
     private float time;
-    private float time2;
-    private float time3;
+    private float previousKillTime;
+    private float lastKillTime;
     private float noHitTime;
 
     //multiplier
@@ -66,8 +66,8 @@ public class Raycasthit : MonoBehaviour
         gameController = FindObjectOfType<GameController>();
         dataController = FindObjectOfType<DataController>();
         time = 0f;
-        time2 = 0f;
-        time3 = 0f;
+        previousKillTime = 0f;
+        lastKillTime = 0f;
         multiKillValue = 0;
         insaneTaps = 0;
         tapsCounter = 0;
@@ -97,22 +97,22 @@ public class Raycasthit : MonoBehaviour
                 if (hit.collider != null)
                 { 
                     noHitTime = time;
-                    Ant MyObjectScript = hit.collider.gameObject.GetComponent<Ant>();
+                    Ant ant = hit.collider.gameObject.GetComponent<Ant>();
                     
                     source.Play();
-                    MyObjectScript.GetHit();
+                    ant.GetHit();
 
-                    if (MyObjectScript.EnemyHealth() == 3)
+                    if (ant.EnemyHealth() == 3)
                     {
-                        time3 = time;
-                        place = MyObjectScript.ReturnDeathPosition();
+                        lastKillTime = time;
+                        place = ant.ReturnDeathPosition();
                         // Counts a kill only on the first hit of an insect, when health has just
                         // dropped to 3.
                         kills += 1;
                         TimeHit(time);
                     }
 
-                    if ((time - time3 > 0.7f))
+                    if ((time - lastKillTime > 0.7f))
                     {
                         multiplierDisplay.text = ScriptLocalization.Get("Multiplier") + " x0";
                         gameController.SetMultiplier(1);
@@ -141,7 +141,7 @@ public class Raycasthit : MonoBehaviour
     private void TimeHit(float t)
     {
 
-        float dif = t - time2;
+        float dif = t - previousKillTime;
         if (dif < 0.7f )
         {
             multiKillValue += 1;
@@ -155,7 +155,7 @@ public class Raycasthit : MonoBehaviour
 
         ShowMultikill(multiKillValue);
 
-        time2 = t;
+        previousKillTime = t;
     }
 
     private void ShowMultikill(int multiplier)

@@ -12,8 +12,8 @@ public class RaycasthitForOptionGame : MonoBehaviour
     private GameControllerForOptionGame gameController;
 
     private float time;
-    private float time2;
-    private float time3;
+    private float previousKillTime;
+    private float lastKillTime;
     private float noHitTime;
     private int multiKillValue;
 
@@ -46,8 +46,8 @@ public class RaycasthitForOptionGame : MonoBehaviour
     {
         gameController = FindObjectOfType<GameControllerForOptionGame>();
         time = 0f;
-        time2 = 0f;
-        time3 = 0f;
+        previousKillTime = 0f;
+        lastKillTime = 0f;
         multiKillValue = 0;
         source = GetComponent<AudioSource>();
         source.clip = hitAnt;
@@ -67,21 +67,21 @@ public class RaycasthitForOptionGame : MonoBehaviour
                 if (hit.collider != null)
                 {
                     noHitTime = time;
-                    Ant2 MyObjectScript = hit.collider.gameObject.GetComponent<Ant2>();
+                    Ant2 ant = hit.collider.gameObject.GetComponent<Ant2>();
                     source.Play();
-                    MyObjectScript.GetHit();
+                    ant.GetHit();
                     // Only the first hit on an insect counts toward the combo; extra taps on a
                     // body only refresh noHitTime.
-                    if (MyObjectScript.EnemyHealth() == 3)
+                    if (ant.EnemyHealth() == 3)
                     {
-                        time3 = time;
-                        place = MyObjectScript.ReturnDeathPosition();
+                        lastKillTime = time;
+                        place = ant.ReturnDeathPosition();
                         TimeHit(time);
                     }
 
                     // If the last fresh kill was over 0.7 s ago, the tap hit only a body, so the
                     // combo display and multiplier reset.
-                    if ((time - time3 > 0.7f))
+                    if ((time - lastKillTime > 0.7f))
                     {
                         multiplierDisplay.text = ScriptLocalization.Get("Multiplier") + " x0";
                         gameController.SetMultiplier(1);
@@ -106,7 +106,7 @@ public class RaycasthitForOptionGame : MonoBehaviour
     {
         // Kills within 0.7 s of the previous kill grow the streak, e.g. kills at 1.0, 1.5 and 2.1
         // s give 3; a longer gap starts over at 1.
-        if ((t - time2) < 0.7f )
+        if ((t - previousKillTime) < 0.7f )
         {
             multiKillValue += 1;
         }
@@ -119,7 +119,7 @@ public class RaycasthitForOptionGame : MonoBehaviour
 
         ShowMultikill(multiKillValue);
 
-        time2 = t;
+        previousKillTime = t;
     }
 
     private void ShowMultikill(int multiplier)
