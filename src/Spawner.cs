@@ -7,7 +7,7 @@ public class Spawner : MonoBehaviour
     private bool activeGame;
     [SerializeField]
     private GameObject enemyPrefab;
-    private GameObject newEnemyPrefab;
+    private GameObject newEnemy;
     private float nextSpawnTime;
     private float timeBetweenSpawn;
     private int activeEnemies;
@@ -59,9 +59,9 @@ public class Spawner : MonoBehaviour
                 spawnPosition = Camera.main.ScreenToWorldPoint(new Vector2(Random.Range(0, Screen.width), position));
             }
 
-            newEnemyPrefab = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity);
+            newEnemy = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity);
 
-            newEnemyPrefab.transform.localScale = newEnemyPrefab.transform.localScale * Random.Range(0.5f, 1.3f);
+            newEnemy.transform.localScale = newEnemy.transform.localScale * Random.Range(0.5f, 1.3f);
 
             // The count only drops through SetActiveEnemies, so killed insects must call it or
             // spawning stops at 15.

@@ -5,7 +5,7 @@ public class SpawnerForOptionGame : MonoBehaviour
 {
     [SerializeField]
     private GameObject enemyPrefab;
-    private GameObject newEnemyPrefab;
+    private GameObject newEnemy;
     /// <summary>
     /// Field initializers read the screen size when the component is created, so a later resize or
     /// rotation is not picked up.
@@ -80,12 +80,12 @@ public class SpawnerForOptionGame : MonoBehaviour
             spawnPosition = Camera.main.ScreenToWorldPoint(new Vector2(Random.Range(0, Screen.width), position));
         }
 
-        newEnemyPrefab = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity);
+        newEnemy = Instantiate(enemyPrefab, spawnPosition, Quaternion.identity);
 
         // Random size between 0.5 and 1.3 times the prefab scale.
-        newEnemyPrefab.transform.localScale = newEnemyPrefab.transform.localScale * Random.Range(0.5f, 1.3f);
+        newEnemy.transform.localScale = newEnemy.transform.localScale * Random.Range(0.5f, 1.3f);
 
-        enemyObjects.Add(newEnemyPrefab);
+        enemyObjects.Add(newEnemy);
 
     }
 }
