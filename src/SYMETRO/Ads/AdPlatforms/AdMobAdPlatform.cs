@@ -69,16 +69,11 @@ namespace SYMETRO.Ads.AdPlatforms
         /// </summary>
         public override void PreloadInterestial()
         {
-            var unitId = androidInterestialUnitId;
-
             if (interstitalAd != null)
                 interstitalAd.Destroy();
 
-            interstitalAd = new InterstitialAd(unitId);
-
-            var request = createRequest();
-
-            interstitalAd.LoadAd(request);
+            interstitalAd = new InterstitialAd(androidInterestialUnitId);
+            interstitalAd.LoadAd(createRequest());
         }
 
         private AdRequest createRequest()
@@ -90,9 +85,7 @@ namespace SYMETRO.Ads.AdPlatforms
             foreach (var device in testDevices)
                 builder.AddTestDevice(device);
 
-            var request = builder.Build();
-
-            return request;
+            return builder.Build();
         }
 
         public override void ShowInterestial()
@@ -102,18 +95,13 @@ namespace SYMETRO.Ads.AdPlatforms
 
         public override void ShowBanner()
         {
-            var unitId = androidAdUnitId;
-
             // Only one banner exists at a time. A second ShowBanner does nothing, so call
             // DestroyBanner first to show one with another size or position.
             if (bannerView != null)
                 return;
 
-            bannerView = new BannerView(unitId, adSize, bannerAdLocation);
-
-            var request = createRequest();
-
-            bannerView.LoadAd(request);
+            bannerView = new BannerView(androidAdUnitId, adSize, bannerAdLocation);
+            bannerView.LoadAd(createRequest());
             bannerView.Show();
         }
 

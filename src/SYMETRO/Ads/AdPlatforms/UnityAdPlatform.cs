@@ -45,11 +45,7 @@ namespace SYMETRO.Ads.AdPlatforms
         /// </summary>
         public override void Initalize()
         {
-            var id = string.Empty;
-
-            id = gameIdAndroid;
-
-            Advertisement.Initialize(id, testAds);
+            Advertisement.Initialize(gameIdAndroid, testAds);
         }
 
         public override bool SupportsInterestials
