@@ -16,12 +16,11 @@ public class BackgroundLoad : MonoBehaviour
 
     private void SpawnBackground()
     {
-        Vector3 position = new Vector3(0f, 0f, 0f);
         GameObject bg = backGround[Random.Range(0, backGround.Count)];
         // Sets the order on the list entry before cloning, so the clone draws at -3, behind blood
         // spots at -2.
         bg.GetComponent<SpriteRenderer>().sortingOrder = -3;
-        Instantiate(bg, position, Quaternion.identity);
+        Instantiate(bg, Vector3.zero, Quaternion.identity);
 
 
     }

@@ -6,8 +6,7 @@ public class HighscoreArchievementForOprionGame : MonoBehaviour {
 	void Start () {
         // Needs a SpawnerForOptionGame in the scene; the achievement is reported on every raise of
         // its event.
-        SpawnerForOptionGame achSplatter = FindObjectOfType<SpawnerForOptionGame>();
-        achSplatter.SPlatterMania += SpawnerForOptionGame_SPlatterMania;
+        FindObjectOfType<SpawnerForOptionGame>().SPlatterMania += SpawnerForOptionGame_SPlatterMania;
 	}
 
     private void SpawnerForOptionGame_SPlatterMania()

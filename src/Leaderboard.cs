@@ -6,8 +6,7 @@ public class Leaderboard : MonoBehaviour
     private void Start()
     {
         // Needs a GameController in the scene at Start; every round's final score is reported.
-        GameController ScoreEvent = FindObjectOfType<GameController>();
-        ScoreEvent.LeaderboardScore += GameController_LeaderboardScore;
+        FindObjectOfType<GameController>().LeaderboardScore += GameController_LeaderboardScore;
     }
 
     private void GameController_LeaderboardScore(int score)
